@@ -73,4 +73,9 @@ public class AdScript : MonoBehaviour
         interstitial.LoadAd(request);
         Debug.Log("AD LOADED XXX");
     }
+
+    void OnDestroy()
+    {
+        interstitial?.Destroy();
+    }
 }

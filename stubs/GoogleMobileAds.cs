@@ -17,4 +17,5 @@ public class InterstitialAd
     public void LoadAd(AdRequest request) => loaded = true;
     public bool IsLoaded() => loaded;
     public void Show() => Console.WriteLine("[interstitial ad shown]");
+    public void Destroy() => loaded = false;
 }

@@ -13,7 +13,6 @@ public class MonoBehaviour
 
     public void Invoke(string methodName, float time) => invokes.Add((this.time + time, methodName));
 
-    // One frame: Start before the first, then Update, then the Invokes come due.
     public void RunFrame(float deltaTime)
     {
         if (!started) { started = true; Call("Start"); }
