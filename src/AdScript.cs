@@ -62,8 +62,7 @@ public class AdScript : MonoBehaviour
     InterstitialAd interstitial;
     private void RequestInterstitialAds()
     {
-        string interstitial_unit_id1 = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-        string interstitial_unit_id = interstitial_unit_id1;
+        string interstitial_unit_id = "YOUR_INTERSTITIAL_AD_UNIT_ID";
 
         // Initialize an InterstitialAd.
         interstitial = new InterstitialAd(interstitial_unit_id);
